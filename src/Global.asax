@@ -1,0 +1,1 @@
+<%@ Application Inherits="TelerikMvcSample.MvcApplication" Language="C#" %>
