@@ -4,9 +4,8 @@ cd "$(dirname "$0")/.."
 port=18080
 while (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null; do port=$((port + 1)); done
 u=http://127.0.0.1:$port
-log=$(mktemp)
-./start.sh $port > "$log" 2>&1 & site=$!
-trap 'kill $site; wait $site; rm -f "$log"' EXIT
+./start.sh $port & site=$!
+trap 'kill $site; wait $site' EXIT
 for i in $(seq 120); do
     [ "$(curl -s -o /dev/null -w '%{http_code}' $u/)" = 200 ] && break
     sleep 1

@@ -1,6 +1,7 @@
 // Stand-in for Telerik.Web.Mvc's GridActionAttribute: turns a view of a GridModel into the grid's
 // JSON response {"data":[...],"total":n}, sorted by the request's orderBy ("Field-asc~Field-desc").
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Web.Mvc;
@@ -18,6 +19,7 @@ namespace Telerik.Web.Mvc
                 return;
             }
 
+            IEnumerable<object> all = model.Data.Cast<object>();
             IOrderedEnumerable<object> rows = null;
             string orderBy = filterContext.HttpContext.Request["orderBy"];
             foreach (string order in (orderBy ?? "").Split(new[] { '~' }, StringSplitOptions.RemoveEmptyEntries))
@@ -31,13 +33,13 @@ namespace Telerik.Web.Mvc
                 Func<object, object> key = row => property.GetValue(row, null);
                 bool desc = parts.Length > 1 && parts[1] == "desc";
                 rows = rows == null
-                    ? (desc ? model.Data.Cast<object>().OrderByDescending(key) : model.Data.Cast<object>().OrderBy(key))
+                    ? (desc ? all.OrderByDescending(key) : all.OrderBy(key))
                     : (desc ? rows.ThenByDescending(key) : rows.ThenBy(key));
             }
 
             filterContext.Result = new JsonResult
             {
-                Data = new { data = rows ?? model.Data.Cast<object>(), total = model.Total }
+                Data = new { data = rows ?? all, total = model.Total }
             };
         }
     }
